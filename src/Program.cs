@@ -2,7 +2,6 @@ using RConnect.Definitions;
 using RConnect.Definitions.Enums;
 using RConnect.Definitions.Lohn;
 using System;
-using UploadPZ.Properties;
 
 namespace UploadPZ
 {
