@@ -20,8 +20,7 @@ namespace UploadPZ
                 string note = args.Length > 4 ? args[4] : string.Empty;
 
 
-                RConnect.Definitions.IBOLibrary lib = RConnect.Definitions
-                .ResourceConnection.ConnectToLibrary(
+                IBOLibrary lib = ResourceConnection.ConnectToLibrary(
                          ResourceConnection.ConnectionType.Direct,
                          string.Empty, string.Empty,
                          new DatabaseInformation(host, db), OpenMode.None);
